@@ -1,0 +1,34 @@
+/*
+ * Stand-in for the attributes of Il2CppInterop.Common, which no registry here serves. They only
+ * carry the numbers that the generated proxies are marked with.
+ */
+using System;
+
+namespace Il2CppInterop.Common.Attributes;
+
+[AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
+public class CallerCountAttribute : Attribute
+{
+    public CallerCountAttribute(int count)
+    {
+        Count = count;
+    }
+
+    public int Count { get; }
+}
+
+[AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
+public class CachedScanResultsAttribute : Attribute
+{
+    public int RefRangeStart;
+
+    public int RefRangeEnd;
+
+    public int XrefRangeStart;
+
+    public int XrefRangeEnd;
+
+    public long MetadataInitTokenRva;
+
+    public long MetadataInitFlagRva;
+}
