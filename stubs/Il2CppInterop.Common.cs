@@ -11,10 +11,7 @@ public class CallerCountAttribute : Attribute
 {
     public CallerCountAttribute(int count)
     {
-        Count = count;
     }
-
-    public int Count { get; }
 }
 
 [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
