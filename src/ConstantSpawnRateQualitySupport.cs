@@ -126,8 +126,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<InputProperties>.NativeClassPtr))
         {
             IntPtr exc = default(IntPtr);
-            IntPtr* args = null;
-            IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
             // A non-zero exception pointer from the native constructor is thrown here as a managed
             // exception. Without this check the failure would go unnoticed.
             Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -281,7 +280,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
             IL2CPP.Il2CppObjectBaseToPtr(vfxValues),
             IL2CPP.Il2CppObjectBaseToPtr(vfxComponent)
         };
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnPlay_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnPlay_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
         // Turns a non-zero native exception pointer into a thrown managed exception.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
@@ -302,7 +301,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
             IL2CPP.Il2CppObjectBaseToPtr(vfxValues),
             IL2CPP.Il2CppObjectBaseToPtr(vfxComponent)
         };
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnUpdate_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnUpdate_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
@@ -321,7 +320,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
             IL2CPP.Il2CppObjectBaseToPtr(vfxValues),
             IL2CPP.Il2CppObjectBaseToPtr(vfxComponent)
         };
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnStop_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnStop_Public_Virtual_Final_Void_VFXSpawnerState_VFXExpressionValues_VisualEffect_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
@@ -335,8 +334,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ConstantSpawnRateQualitySupport>.NativeClassPtr))
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* args = null;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
