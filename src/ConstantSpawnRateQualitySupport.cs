@@ -53,8 +53,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
                 // The address is the object's base plus the field offset. For example, with an
                 // offset of 16 the float is the four bytes starting 16 bytes past the object's
                 // start. No copy is cached, so a read always returns the current native value.
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Rate);
-                return *(float*)intPtr;
+                return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Rate));
             }
             // Writes go straight into native memory. A float holds no object reference, so no GC
             // write barrier is needed here, unlike the m_pipeline setter.
@@ -68,8 +67,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         {
             get
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateLow);
-                return *(float*)intPtr;
+                return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateLow));
             }
             set
             {
@@ -81,8 +79,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         {
             get
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateMedium);
-                return *(float*)intPtr;
+                return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateMedium));
             }
             set
             {
@@ -94,8 +91,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         {
             get
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateHigh);
-                return *(float*)intPtr;
+                return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateHigh));
             }
             set
             {
@@ -107,8 +103,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         {
             get
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateUltra);
-                return *(float*)intPtr;
+                return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RateUltra));
             }
             set
             {
@@ -189,8 +184,7 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
     {
         get
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_rate);
-            return *(float*)intPtr;
+            return *(float*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_rate));
         }
         set
         {
@@ -203,19 +197,18 @@ public class ConstantSpawnRateQualitySupport : VFXSpawnerCallbacks
         get
         {
             // The field holds a native object pointer rather than a value.
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_pipeline);
-            IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+            IntPtr pipeline = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_pipeline));
             // A zero pointer maps to null. Any other pointer gets a managed wrapper from
             // Il2CppObjectPool.
-            return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<MoonRenderPipelineAsset>(intPtr2);
+            return (pipeline == IntPtr.Zero) ? null : Il2CppObjectPool.Get<MoonRenderPipelineAsset>(pipeline);
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Reference stores go through il2cpp_gc_wbarrier_set_field so the native garbage
             // collector is told about the new reference. A plain pointer write would skip that
             // notification.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_pipeline), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, nativeObject + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_m_pipeline), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
